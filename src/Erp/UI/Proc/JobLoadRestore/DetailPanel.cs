@@ -1,18 +1,13 @@
 using System;
 using Ice.Lib.Framework;
-using Ice.Lib.Widgets;
 using Ice.Lib.ExtendedProps;
 using Ice.Lib.Searches;
 using Ice.UI.FormFunctions;
-using Ice.Lib.Customization;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Ice;
-using Ice.Bpm;
 using Ice.Core;
-using Ice.Services;
-using Ice.Data;
 
 namespace Erp.UI.Proc.JobLoadRestore
 {

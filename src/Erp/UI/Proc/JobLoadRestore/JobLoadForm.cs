@@ -5,18 +5,11 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinToolbars;
-using Erp.Contracts.Proc.JobLoadRestore;
 using Ice.Lib.Framework;
 using Ice.Lib.Report;
-using Ice.Lib.Customization;
-using Epicor.ServiceModel.Channels;
 using System.ComponentModel;
 using Ice.UI.FormFunctions;
-using Ice.Lib.BrowserControl;
 using Ice.Lib.Searches;
-using Ice.Lib.UtilityComponents;
-using Ice.Lib.FunctionLib;
-using Ice.Lib.Breadcrumb;
 
 namespace Erp.UI.Proc.JobLoadRestore
 {
@@ -71,6 +64,7 @@ namespace Erp.UI.Proc.JobLoadRestore
             // The transaction passed in must be this module's Transaction type, or the cast throws
             // before any setup.
             this.trans = (Transaction)iTrans;
+            this.trans.ParentForm = this;
             ((EpiTransaction)this.trans).StatusPanel = this.baseStatusBar.Panels["sbpStatus"];
             base.SetupToolbarImages(baseToolbarsManager);
             this.retrieverSet = new EpiRetrievalSequencer((EpiTransaction) this.trans);

@@ -15,9 +15,7 @@ namespace Erp.UI.Proc.JobLoadRestore
     using Ice.Lib.Searches;
     using Ice.UI.FormFunctions;
     using Infragistics.Win;
-    using Infragistics.Win.Misc;
     using Infragistics.Win.UltraWinDock;
-    using Infragistics.Win.UltraWinEditors;
     using Infragistics.Win.UltraWinGrid;
     using Erp.UI.Rpt.MRP;
     
@@ -650,11 +648,13 @@ namespace Erp.UI.Proc.JobLoadRestore
         
         private void clearFilters()
         {
+            this.dsPlantList.Clear();
         }
         
         public void loadParms()
         {
             this.clearFilters();
+            this.LookupPlant(false, "", this.ReportParmsView.dataView[0]["Plant"].ToString());
         }
 
         public override void Dispose(bool disposing)
@@ -680,6 +680,7 @@ namespace Erp.UI.Proc.JobLoadRestore
         protected override void adapterGetParamTaskDef()
         {
             this.adapter.GetParamTaskDef();
+            this.loadParms();
         }
 
         protected override void adapterSaveProcessTask()

@@ -3,6 +3,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 
+using Ice.Lib;
 using Ice.Lib.Framework;
 
 namespace Erp.UI.Rpt.MRP
