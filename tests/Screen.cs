@@ -46,12 +46,34 @@ static class Screen
    }
 
    /// <summary>
+   /// The jobs whose load the last run restored, in the order it restored them.
+   /// </summary>
+   public static string[] Restored()
+   {
+      return Rows("Jobs").Where(j => j.Attribute("LoadSeq") != null).OrderBy(j => (int)j.Attribute("LoadSeq")).Select(j => (string)j.Attribute("JobNum")).ToArray();
+   }
+
+   public static void SetDates(JobLoadForm form, DateTime from, DateTime to)
+   {
+      form.Find<EpiTokenDate>("tdFromDate").Controls.OfType<DateTimePicker>().Single().Value = from;
+      form.Find<EpiTokenDate>("tdToDate").Controls.OfType<DateTimePicker>().Single().Value = to;
+   }
+
+   /// <summary>
+   /// Types a value into the grid's current cell and commits it.
+   /// </summary>
+   public static void Type(DataGridView grid, string value)
+   {
+      grid.BeginEdit(true);
+      grid.EditingControl.Text = value;
+      grid.EndEdit();
+   }
+
+   /// <summary>
    /// Starts the screen and runs drive once it is shown, then closes it. Returns whether drive ran.
    /// </summary>
    public static bool Run(Action<JobLoadForm> drive, string user = "planner", object options = null)
    {
-      if (Store == null)
-         NewStore();
       bool ran = false;
       error = null;
       Ice.Lib.App.Launch launch = new Ice.Lib.App.Launch { Session = new Ice.Core.Session(user), LaunchFormOpts = options };
@@ -69,7 +91,6 @@ static class Screen
       Application.Idle += idle;
       launch.Run();
       Application.Idle -= idle;
-      Store = null;
       if (error != null)
          ExceptionDispatchInfo.Capture(error).Throw();
       return ran;

@@ -181,7 +181,6 @@ namespace Ice.Lib.Framework
          Date.Width = 100;
          Token.Left = 104;
          Token.Width = 104;
-         Token.DropDownStyle = ComboBoxStyle.DropDownList;
          Controls.Add(Date);
          Controls.Add(Token);
       }
@@ -254,12 +253,38 @@ namespace Ice.Lib.Framework
          base.OnCellBeginEdit(e);
       }
 
+      /// <summary>
+      /// While a cell's value goes into the row, the view's list events wait, so a handler that
+      /// re-sorts the view does not rebuild the grid under the edit; the grid refreshes after.
+      /// </summary>
+      private void Hold(bool hold)
+      {
+         if (View == null || View.bs.RaiseListChangedEvents != hold)
+            return;
+         View.bs.RaiseListChangedEvents = !hold;
+         if (!hold)
+            View.bs.ResetBindings(false);
+      }
+
+      protected override void OnCellValidating(DataGridViewCellValidatingEventArgs e)
+      {
+         Hold(IsCurrentCellInEditMode);
+         base.OnCellValidating(e);
+      }
+
+      protected override void OnCellEndEdit(DataGridViewCellEventArgs e)
+      {
+         base.OnCellEndEdit(e);
+         Hold(false);
+      }
+
       protected override void OnDataError(bool displayErrorDialogIfNoHandler, DataGridViewDataErrorEventArgs e)
       {
          e.ThrowException = false;
          CancelEdit();
          if (View != null)
             View.bs.CancelEdit();
+         Hold(false);
       }
    }
 }

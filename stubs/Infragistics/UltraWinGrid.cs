@@ -141,7 +141,9 @@ namespace Infragistics.Win.UltraWinGrid
 
       public bool PerformAction(UltraGridAction action, bool shift, bool ctrl)
       {
-         return action == UltraGridAction.EnterEditMode ? BeginEdit(true) : EndEdit();
+         if (action == UltraGridAction.EnterEditMode)
+            return BeginEdit(true);
+         return IsCurrentCellDirty ? EndEdit() : CancelEdit();
       }
 
       protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)

@@ -121,9 +121,10 @@ namespace Erp.Proxy.Proc
       {
          DataRow p = Param(ds);
          DataRow saved = Saved(Store.Open(), p["AgentTaskNum"]).JobLoadRestoreParam.Rows[0];
-         foreach (DataColumn c in ds.JobLoadRestoreParam.Columns)
-            if (c.ColumnName != "AgentTaskNum")
-               p[c] = saved[c.ColumnName];
+         saved["AgentTaskNum"] = p["AgentTaskNum"];
+         // The row comes back whole, as from the wire, so the client's column events don't fire.
+         ds.JobLoadRestoreParam.Clear();
+         ds.JobLoadRestoreParam.ImportRow(saved);
       }
 
       /// <summary>
