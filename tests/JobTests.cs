@@ -43,16 +43,7 @@ public class JobTests
    {
       Screen.Run(form =>
       {
-         Screen.When("Search", search =>
-         {
-            DataGridView grid = search.Find<DataGridView>("grdResults");
-            grid.ClearSelection();
-            foreach (DataGridViewRow row in grid.Rows.Cast<DataGridViewRow>().Where(r => "MAIN EAST".Contains(r.Cells["Plant"].Value.ToString())))
-               row.Selected = true;
-            search.Find<Button>("btnOK").PerformClick();
-         });
-         Screen.Tabs(form).SelectedIndex = 1;
-         form.Find<EpiButton>("btnPlantList").PerformClick();
+         Screen.PickPlants(form, "MAIN", "EAST");
          Assert.Equal(2, form.Find<EpiUltraGrid>("grdPlant").Rows.Count);
          Assert.Equal("Some Selected", form.Find<EpiTextBox>("txtPlantfilter").Text);
          Assert.Equal("EAST~MAIN", Screen.Param(form)["Plant"]);
@@ -135,15 +126,7 @@ public class JobTests
    {
       Screen.Run(form =>
       {
-         Screen.When("Search", search =>
-         {
-            DataGridView grid = search.Find<DataGridView>("grdResults");
-            grid.ClearSelection();
-            grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells["Plant"].Value.Equals("WEST")).Selected = true;
-            search.Find<Button>("btnOK").PerformClick();
-         });
-         Screen.Tabs(form).SelectedIndex = 1;
-         form.Find<EpiButton>("btnPlantList").PerformClick();
+         Screen.PickPlants(form, "WEST");
          form.Find<EpiTextBox>("txtUserDesc").Text = "west only";
          Screen.Click(form, "ProcessTool");
       });

@@ -17,6 +17,7 @@ using Ice.Lib.Framework;
 static class Screen
 {
    static Exception error;
+   static readonly List<Timer> pending = new List<Timer>();
 
    public static string Store { get; private set; }
 
@@ -42,7 +43,7 @@ static class Screen
 
    public static IEnumerable<XElement> Rows(string table)
    {
-      return XDocument.Load(Store).Root.Elements(table);
+      return XDocument.Load(File.Exists(Store) ? Store : Seed).Root.Elements(table);
    }
 
    /// <summary>
@@ -91,6 +92,11 @@ static class Screen
       Application.Idle += idle;
       launch.Run();
       Application.Idle -= idle;
+      string missed = pending.Select(t => (string)t.Tag).FirstOrDefault(t => t != null);
+      pending.ForEach(t => t.Dispose());
+      pending.Clear();
+      if (missed != null)
+         error = error ?? new Exception(missed + " never showed");
       if (error != null)
          ExceptionDispatchInfo.Capture(error).Throw();
       return ran;
@@ -109,18 +115,23 @@ static class Screen
    }
 
    /// <summary>
-   /// Answers the next open form with this title (a dialog or a message box) when it shows.
+   /// Answers the next open form with this title (a dialog or a message box) when it shows; the
+   /// run fails if an expected one never shows.
    /// </summary>
-   public static void When(string title, Action<Form> answer)
+   public static void When(string title, Action<Form> answer, bool expected = true)
    {
-      Timer timer = new Timer { Interval = 50 };
+      Timer timer = new Timer { Interval = 50, Tag = expected ? title : null };
+      pending.Add(timer);
       timer.Tick += (s, e) =>
       {
          Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Text == title);
          if (form == null)
             return;
+         pending.Remove(timer);
          timer.Dispose();
          Guard(() => answer(form));
+         if (error != null)
+            form.Close();
       };
       timer.Start();
    }
@@ -128,6 +139,23 @@ static class Screen
    public static T Find<T>(this Control parent, string name) where T : Control
    {
       return (T)parent.Controls.Find(name, true).Single();
+   }
+
+   /// <summary>
+   /// On the Plant tab, picks these plants in the plant search.
+   /// </summary>
+   public static void PickPlants(JobLoadForm form, params string[] plants)
+   {
+      When("Search", search =>
+      {
+         DataGridView grid = search.Find<DataGridView>("grdResults");
+         grid.ClearSelection();
+         foreach (DataGridViewRow row in grid.Rows.Cast<DataGridViewRow>().Where(r => plants.Contains(r.Cells["Plant"].Value)))
+            row.Selected = true;
+         search.Find<Button>("btnOK").PerformClick();
+      });
+      Tabs(form).SelectedIndex = 1;
+      form.Find<EpiButton>("btnPlantList").PerformClick();
    }
 
    /// <summary>
