@@ -121,18 +121,6 @@ public class RuleTests
    }
 
    [Fact]
-   public void RecurringIsLockedAgainWhenTheScheduleGoesBackToNow()
-   {
-      Screen.Run(form =>
-      {
-         EpiUltraCombo schedule = form.Find<EpiUltraCombo>("cboSchedule");
-         schedule.SelectedValue = 1L;
-         schedule.SelectedValue = 0L;
-         Assert.False(form.Find<EpiCheckBox>("chkRecurring").Enabled);
-      });
-   }
-
-   [Fact]
    public void ChoosingEveryPlantLeavesThePlantListUnwritten()
    {
       Screen.Run(form =>

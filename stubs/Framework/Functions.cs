@@ -181,7 +181,7 @@ namespace Ice.UI.FormFunctions
 
       private static IEnumerable<DataRow> Search(DataTable table, bool multiSelect)
       {
-         using (Form form = new Form { Name = "SearchForm", Text = "Search", Width = 480, Height = 360, StartPosition = FormStartPosition.CenterParent })
+         using (Form form = new Form { Name = "SearchForm", Text = "Search", Width = 480, Height = 360, StartPosition = FormStartPosition.CenterScreen })
          {
             DataGridView grid = new DataGridView { Name = "grdResults", Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = multiSelect, DataSource = table };
             Button ok = new Button { Name = "btnOK", Text = "OK", DialogResult = DialogResult.OK, Dock = DockStyle.Right };

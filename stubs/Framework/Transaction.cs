@@ -21,20 +21,17 @@ namespace Ice.Lib.Framework
    {
       public EpiNotifyArgs(object sender, int row, int column)
       {
-         Sender = sender;
          Row = row;
-         Column = column;
       }
 
       public EpiNotifyArgs(object sender, int row, EpiTransaction.NotifyType notifyType) : this(sender, row, -1)
       {
-         NotifyType = notifyType;
       }
 
-      public object Sender { get; private set; }
+      /// <summary>
+      /// The row to move to; -1 stays put.
+      /// </summary>
       public int Row { get; private set; }
-      public int Column { get; private set; }
-      public EpiTransaction.NotifyType NotifyType { get; private set; }
    }
 
    /// <summary>
@@ -48,7 +45,7 @@ namespace Ice.Lib.Framework
       private readonly HashSet<string> locked = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
 
       public DataView dataView;
-      public string ViewName;
+      internal string ViewName;
       public int Column = -1;
 
       public event EpiViewNotification EpiViewNotification;

@@ -289,7 +289,7 @@ namespace Infragistics.Win.UltraWinToolbars
             strip.Text = bar.Text;
             strip.Dock = DockStyle.Top;
             strip.GripStyle = ToolStripGripStyle.Hidden;
-            Fill(strip.Items, bar.Tools, menu, 0);
+            Fill(strip.Items, bar.Tools, menu);
             host.Controls.Add(strip);
             strips.Add(strip);
             height += strip.Height;
@@ -306,7 +306,7 @@ namespace Infragistics.Win.UltraWinToolbars
          return Tools[tool.Key] ?? tool;
       }
 
-      private void Fill(ToolStripItemCollection list, ToolsCollectionBase tools, bool menu, int depth)
+      private void Fill(ToolStripItemCollection list, ToolsCollectionBase tools, bool menu)
       {
          foreach (ToolBase instance in tools)
          {
@@ -317,8 +317,7 @@ namespace Infragistics.Win.UltraWinToolbars
             if (tool is PopupMenuTool popup)
             {
                var drop = menu ? new ToolStripMenuItem() : (ToolStripDropDownItem)new ToolStripDropDownButton();
-               if (depth < 8)
-                  Fill(drop.DropDownItems, popup.Tools, true, depth + 1);
+               Fill(drop.DropDownItems, popup.Tools, true);
                item = drop;
             }
             else

@@ -2,7 +2,6 @@
 using System;
 using System.Data;
 using System.Linq;
-using Ice.Common;
 using Erp.BO;
 using Erp.Server;
 
@@ -21,15 +20,7 @@ namespace Erp.Proxy.BO
       /// </summary>
       public PlantListDataSet GetList(string whereClause, int pageSize, int absolutePage, out bool morePages)
       {
-         DataRow[] rows;
-         try
-         {
-            rows = Store.Open().Tables["Plants"].Select(whereClause, "Plant");
-         }
-         catch (InvalidExpressionException ex)
-         {
-            throw new BusinessObjectException(ex.Message);
-         }
+         DataRow[] rows = Store.Open().Tables["Plants"].Select(whereClause, "Plant");
          int skip = pageSize > 0 ? Math.Max(absolutePage - 1, 0) * pageSize : 0;
          PlantListDataSet ds = new PlantListDataSet();
          foreach (DataRow r in rows.Skip(skip).Take(pageSize > 0 ? pageSize : rows.Length))

@@ -30,11 +30,6 @@ namespace Erp.Adapters
 
       #region Public methods
 
-      public object Sender
-      {
-         get { return sender; }
-      }
-
       /// <summary>
       /// Connects once per adapter. Throws if the sender has no ILaunch session.
       /// </summary>
