@@ -141,9 +141,14 @@ namespace Infragistics.Win.UltraWinGrid
 
       public bool PerformAction(UltraGridAction action, bool shift, bool ctrl)
       {
-         if (action == UltraGridAction.EnterEditMode)
-            return BeginEdit(true);
-         return IsCurrentCellDirty ? EndEdit() : CancelEdit();
+         return action == UltraGridAction.EnterEditMode ? BeginEdit(true) : EndEdit();
+      }
+
+      protected override void OnColumnAdded(DataGridViewColumnEventArgs e)
+      {
+         if (e.Column is DataGridViewTextBoxColumn)
+            e.Column.CellTemplate = new UltraGridTextCell();
+         base.OnColumnAdded(e);
       }
 
       protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
@@ -165,6 +170,17 @@ namespace Infragistics.Win.UltraWinGrid
                col.Width = c.Width;
          }
          InitializeLayout?.Invoke(this, new InitializeLayoutEventArgs());
+      }
+   }
+
+   /// <summary>
+   /// A cell that leaves edit mode unchanged writes nothing to its row.
+   /// </summary>
+   internal class UltraGridTextCell : DataGridViewTextBoxCell
+   {
+      protected override bool SetValue(int rowIndex, object value)
+      {
+         return Convert.ToString(GetValue(rowIndex)) == Convert.ToString(value) || base.SetValue(rowIndex, value);
       }
    }
 
