@@ -121,10 +121,12 @@ public class RuleTests
    }
 
    [Fact]
-   public void ChoosingEveryPlantLeavesThePlantListUnwritten()
+   public void ChoosingEveryPlantAfterSomeClearsThePlantList()
    {
       Screen.Run(form =>
       {
+         Screen.PickPlants(form, "MAIN", "SOUTH");
+         Assert.Equal("MAIN~SOUTH", Screen.Param(form)["Plant"]);
          Screen.PickPlants(form, "MAIN", "EAST", "WEST", "SOUTH");
          Assert.Equal(4, form.Find<EpiUltraGrid>("grdPlant").Rows.Count);
          Assert.Equal("All Selected", form.Find<EpiTextBox>("txtPlantfilter").Text);
@@ -159,12 +161,16 @@ public class RuleTests
    }
 
    [Fact]
-   public void SubmitRunsAtOnceOnScheduleNowAndNotAfterACancelledJobList()
+   public void SubmitRunsAtOnceOnScheduleNowAndNothingRunsAfterACancelledJobList()
    {
       Screen.Run(form =>
       {
          Screen.When("Job List", dialog => dialog.Find<EpiButton>("btnCancel").PerformClick());
          form.Find<EpiCheckBox>("chkEditList").Checked = true;
+         Screen.Click(form, "GenerateTool");
+         Assert.Empty(Screen.Restored());
+         Assert.Empty(Screen.Rows("LastRun"));
+         Screen.When("Job List", dialog => dialog.Find<EpiButton>("btnCancel").PerformClick());
          Screen.Click(form, "SubmitTool");
          Assert.Empty(Screen.Rows("Tasks"));
          form.Find<EpiCheckBox>("chkEditList").Checked = false;
@@ -172,6 +178,28 @@ public class RuleTests
       });
       Assert.NotNull(Screen.Rows("Tasks").Single().Attribute("RunDate"));
       Assert.NotEmpty(Screen.Restored());
+   }
+
+   [Fact]
+   public void WithoutEditJobListAnEarlierJobListIsNotRestored()
+   {
+      Screen.Run(form =>
+      {
+         Screen.PickPlants(form, "MAIN", "SOUTH");
+         Screen.When("Job List", dialog =>
+         {
+            dialog.Find<EpiButton>("btnAdd").PerformClick();
+            Screen.Type(dialog.Find<EpiUltraGrid>("grdLoad"), "J1002");
+            dialog.Find<EpiButton>("btnOK").PerformClick();
+         });
+         EditListAndGenerate(form, true);
+         Assert.Equal("J1002", Screen.Restored().First());
+         form.Find<EpiCheckBox>("chkEditList").Checked = false;
+         Screen.Click(form, "GenerateTool");
+      });
+      var restored = Screen.Rows("Jobs").Where(j => j.Attribute("LoadRestored") != null).ToList();
+      DateTime last = restored.Max(j => (DateTime)j.Attribute("LoadRestored"));
+      Assert.Equal(new[] { "J1005", "J1007" }, restored.Where(j => (DateTime)j.Attribute("LoadRestored") == last).Select(j => (string)j.Attribute("JobNum")));
    }
 
    [Fact]

@@ -247,7 +247,8 @@ namespace Ice.Lib.Framework
 
       /// <summary>
       /// Tools the form does not handle itself; "SubmitTool" submits the process to the task
-      /// agent on the parameter row's schedule.
+      /// agent on the parameter row's schedule, the Cut, Copy and Paste tools act on the focused
+      /// text box (a grid's cell editor included).
       /// </summary>
       protected virtual void OnClickMiscTool(string ToolKey)
       {
@@ -257,6 +258,18 @@ namespace Ice.Lib.Framework
             DataRowView row = proc.ReportParmsView.dataView[proc.ReportParmsView.Row];
             proc.SubmitToAgent("SystemTaskAgent", Convert.ToInt64(row["AgentSchedNum"]), Convert.ToInt32(row["AgentTaskNum"]));
          }
+         Control c = ActiveControl;
+         while (c is ContainerControl && ((ContainerControl)c).ActiveControl != null)
+            c = ((ContainerControl)c).ActiveControl;
+         TextBoxBase text = (c is DataGridView ? ((DataGridView)c).EditingControl : c) as TextBoxBase;
+         if (text == null)
+            return;
+         if (ToolKey == "CutTool")
+            text.Cut();
+         else if (ToolKey == "CopyTool")
+            text.Copy();
+         else if (ToolKey == "PasteTool")
+            text.Paste();
       }
    }
 }

@@ -128,11 +128,12 @@ namespace Erp.Proxy.Proc
       }
 
       /// <summary>
-      /// The listed jobs first, in list order, then the other open jobs in range by start date.
+      /// With OverRideJobList, the listed jobs first, in list order; then the other open jobs in
+      /// range by start date.
       /// </summary>
       private void Run(DataSet db, DataRow p)
       {
-         string list = string.Join("~", p["JobList1"], p["JobList2"], p["JobList3"]);
+         string list = true.Equals(p["OverRideJobList"]) ? string.Join("~", p["JobList1"], p["JobList2"], p["JobList3"]) : "";
          List<DataRow> jobs = list.Split(new[] { '~' }, StringSplitOptions.RemoveEmptyEntries).Select(n => FindJob(db, n))
             .Where(j => j != null && !true.Equals(j["JobComplete"])).Concat(OpenJobs(db, p)).Distinct().ToList();
          DateTime now = DateTime.Now;

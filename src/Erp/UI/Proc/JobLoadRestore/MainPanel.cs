@@ -310,9 +310,11 @@ namespace Erp.UI.Proc.JobLoadRestore
         
         protected override void adapterRunDirect()
         {
-            // The adapter runs with whatever job lists preSubmit left in the parameter row.
-            this.preSubmit();
-            this.adapter.RunDirect();
+            // A cancelled job dialog stops the run, as it stops the agent submission.
+            if (this.preSubmit())
+            {
+                this.adapter.RunDirect();
+            }
         }
         
         protected override void adapterSubmitToAgent(string agentID, long angetSchedNum, int agentTaskNum)
@@ -469,8 +471,8 @@ namespace Erp.UI.Proc.JobLoadRestore
         
         /// <summary>
         /// Returns true when the selected plant list has as many rows as the full plant list, and
-        /// then Plant is left untouched. Otherwise it writes the selected plants into Plant joined
-        /// by "~", for example "MAIN~EAST".
+        /// then clears Plant, which stands for every plant. Otherwise it writes the selected plants
+        /// into Plant joined by "~", for example "MAIN~EAST".
         /// </summary>
         public bool allRecordsSelected()
         {
@@ -487,6 +489,7 @@ namespace Erp.UI.Proc.JobLoadRestore
             if ((allDS.PlantList.Rows.Count == this.plantListView.dataView.Table.Rows.Count))
             {
                 returnValue = true;
+                this.ReportParmsView.dataView[0]["Plant"] = "";
             }
             else
             {
