@@ -221,4 +221,25 @@ public class RuleTests
       });
       Assert.Equal(new[] { "J1002", "J1005", "J1006", "J1007" }, Screen.Restored());
    }
+
+   [Fact]
+   public void TabAfterAnAcceptedJobNumberKeepsTheFilledRow()
+   {
+      Screen.Run(form =>
+      {
+         Screen.When("Job List", dialog =>
+         {
+            DataGridView grid = dialog.Find<EpiUltraGrid>("grdLoad");
+            dialog.Find<EpiButton>("btnAdd").PerformClick();
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = "J1002";
+            Message tab = Message.Create(grid.EditingControl.Handle, 0x100 /* WM_KEYDOWN */, (IntPtr)Keys.Tab, IntPtr.Zero);
+            grid.EditingControl.PreProcessMessage(ref tab);
+            Assert.Equal("Door hinge", grid.Rows[3].Cells["PartDescription"].Value);
+            dialog.Find<EpiButton>("btnOK").PerformClick();
+         });
+         EditListAndGenerate(form, true);
+      });
+      Assert.Equal("J1002", Screen.Restored().First());
+   }
 }

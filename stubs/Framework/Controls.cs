@@ -272,6 +272,17 @@ namespace Ice.Lib.Framework
          base.OnCellValidating(e);
       }
 
+      /// <summary>
+      /// A cell moved away from (Tab, arrow keys) commits its edit first, so the cell moved to is
+      /// taken from the rows as they are after the refresh.
+      /// </summary>
+      protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
+      {
+         if (IsCurrentCellInEditMode && new Point(columnIndex, rowIndex) != CurrentCellAddress && !EndEdit())
+            return false;
+         return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+      }
+
       protected override void OnCellEndEdit(DataGridViewCellEventArgs e)
       {
          base.OnCellEndEdit(e);
