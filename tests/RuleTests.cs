@@ -143,7 +143,7 @@ public class RuleTests
    }
 
    [Fact]
-   public void ParamsFromTheAgentReplaceOnlyAHeldParameterRow()
+   public void ParamsFromTheAgentFillAFreshAdapter()
    {
       Erp.Adapters.JobLoadRestoreAdapter saver = new Erp.Adapters.JobLoadRestoreAdapter(new Host());
       saver.BOConnect();
@@ -153,9 +153,6 @@ public class RuleTests
 
       Erp.Adapters.JobLoadRestoreAdapter loader = new Erp.Adapters.JobLoadRestoreAdapter(new Host());
       loader.BOConnect();
-      loader.GetParamsFromAgent("SystemTaskAgent", 0, 1);
-      Assert.Equal(0, loader.ProcData.JobLoadRestoreParam.Count);
-      loader.GetNewParameters();
       loader.GetParamsFromAgent("SystemTaskAgent", 0, 1);
       Assert.Equal("held", loader.ProcData.JobLoadRestoreParam.Rows[0]["TaskNote"]);
    }
@@ -203,7 +200,7 @@ public class RuleTests
    }
 
    [Fact]
-   public void AddInASecondJobListMarksTheNewRow()
+   public void AddInASecondJobListOrAfterAHeaderSortMarksTheNewRow()
    {
       Screen.Run(form =>
       {
@@ -215,11 +212,15 @@ public class RuleTests
             dialog.Find<EpiButton>("btnAdd").PerformClick();
             Screen.Type(grid, "J1002");
             Assert.Equal(new[] { "J1005", "J1006", "J1007", "J1002" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["JobNum"].Value));
+            grid.Sort(grid.Columns["JobNum"], System.ComponentModel.ListSortDirection.Ascending);
+            dialog.Find<EpiButton>("btnAdd").PerformClick();
+            Screen.Type(grid, "J1001");
+            Assert.Equal(new[] { "J1005", "J1006", "J1007", "J1002", "J1001" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["JobNum"].Value));
             dialog.Find<EpiButton>("btnOK").PerformClick();
          });
          Screen.Click(form, "GenerateTool");
       });
-      Assert.Equal(new[] { "J1002", "J1005", "J1006", "J1007" }, Screen.Restored());
+      Assert.Equal(new[] { "J1001", "J1002", "J1005", "J1006", "J1007" }, Screen.Restored());
    }
 
    [Fact]

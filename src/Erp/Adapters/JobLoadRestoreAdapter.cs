@@ -141,9 +141,9 @@ namespace Erp.Adapters
 			try
 			{
             dsResult = procBO.GetParamsFromAgent(agentID, angetSchedNum, agentTaskNum);
-				// Local data is replaced only when it already holds a param row. Otherwise the
-				// returned dataset is not kept.
-				if(procData.JobLoadRestoreParam.Count > 0)
+				// Local data is replaced only when the agent returned a param row. Otherwise the
+				// local data is kept.
+				if(dsResult.JobLoadRestoreParam.Count > 0)
 				{
 					procData.Clear();
 				    procData.Merge(dsResult, false , System.Data.MissingSchemaAction.Ignore);

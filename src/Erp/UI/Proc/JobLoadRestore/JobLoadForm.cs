@@ -691,7 +691,7 @@ namespace Erp.UI.Proc.JobLoadRestore
             try
             {
                 // Only the "customer" and "part" sheets add a record; any other sheet does
-                // nothing, and errors are swallowed.
+                // nothing.
                 var key = Ice.Lib.Framework.FormFunctions.GetActiveSheetKey(this.mainPanel1);
                 switch (key)
                 {
@@ -705,7 +705,10 @@ namespace Erp.UI.Proc.JobLoadRestore
                         break;               
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                Ice.Lib.ExceptionBox.Show(ex);
+            }
         }
 
         private void UpdateData()
@@ -774,7 +777,10 @@ namespace Erp.UI.Proc.JobLoadRestore
             {
                 this.trans.Delete();
             }
-            catch { }
+            catch (Exception ex)
+            {
+                Ice.Lib.ExceptionBox.Show(ex);
+            }
         }
         protected override void OnClickClear()
         {
@@ -782,7 +788,10 @@ namespace Erp.UI.Proc.JobLoadRestore
             {
                 this.trans.GetNewParameters();
             }
-            catch { }
+            catch (Exception ex)
+            {
+                Ice.Lib.ExceptionBox.Show(ex);
+            }
         }
 
 

@@ -272,9 +272,10 @@ namespace Erp.UI.Proc.JobLoadRestore
                 switch (EpiBinding)
                 {
                     case "JobLoadHead.Add":
+                        // Unsorted, so the row AddNewJobLoadHead appends is the last in the view.
+                        this.JobLoadHeadView.dataView.Sort = "";
                         this.adapter.AddNewJobLoadHead();
                         // Marks the appended row as new so the RowMod rule leaves JobNum open.
-                        // This relies on AddNewJobLoadHead adding the row at the end of the view.
                         this.JobLoadHeadView.dataView[(this.JobLoadHeadView.dataView.Count - 1)]["RowMod"] = "A";
                         this.JobLoadHeadView.Notify(new EpiNotifyArgs(this, (this.JobLoadHeadView.dataView.Count - 1), EpiTransaction.NotifyType.Initialize));
                         break;
