@@ -406,8 +406,6 @@ namespace Erp.UI.Proc.JobLoadRestore
                     jobListString = (jobListString + ("~" + this.JobLoadHeadView.dataView[i]["JobNum"].ToString()));
                 }
             }
-            // Unsorted again, so a later Add finds its new row at the end of the view.
-            this.JobLoadHeadView.dataView.Sort = "";
             // Convert the long jog list string to chunk lists
             Queue chunkQueue = EpiChunk.StringToChunkQueue(jobListString);
             int num = 1;
