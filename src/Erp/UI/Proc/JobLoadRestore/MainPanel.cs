@@ -280,13 +280,13 @@ namespace Erp.UI.Proc.JobLoadRestore
                         this.JobLoadHeadView.Notify(new EpiNotifyArgs(this, (this.JobLoadHeadView.dataView.Count - 1), EpiTransaction.NotifyType.Initialize));
                         break;
                     case "JobLoadHead.Delete":
-                        int I = this.JobLoadHeadView.Row;
-                        if ((I >= 0))
+                        int row = this.JobLoadHeadView.Row;
+                        if ((row >= 0))
                         {
-                            this.JobLoadHeadView.dataView.Delete(I);
-                            if ((I < (this.JobLoadHeadView.dataView.Count - 1)))
+                            this.JobLoadHeadView.dataView.Delete(row);
+                            if ((row < (this.JobLoadHeadView.dataView.Count - 1)))
                             {
-                                this.JobLoadHeadView.Row = I;
+                                this.JobLoadHeadView.Row = row;
                             }
                             else if ((this.JobLoadHeadView.dataView.Count > 0))
                             {
@@ -392,7 +392,7 @@ namespace Erp.UI.Proc.JobLoadRestore
         {
             // Load the JobList parms with the jobs from the JobLoadHead Buffer
             this.JobLoadHeadView.dataView.Sort = "StartDate";
-            // Create the Jog Queue
+            // Create the Job Queue
             string jobListString = "";
             // Joins job numbers with "~", for example jobs J1, J2 and J3 give "J1~J2~J3".
             for (int i = 0; (i < this.JobLoadHeadView.dataView.Count); i++)
@@ -406,7 +406,7 @@ namespace Erp.UI.Proc.JobLoadRestore
                     jobListString = (jobListString + ("~" + this.JobLoadHeadView.dataView[i]["JobNum"].ToString()));
                 }
             }
-            // Convert the long jog list string to chunk lists
+            // Convert the long job list string to chunk lists
             Queue chunkQueue = EpiChunk.StringToChunkQueue(jobListString);
             int num = 1;
             string chunkString = "";
@@ -414,9 +414,9 @@ namespace Erp.UI.Proc.JobLoadRestore
             // written, and the lists stay empty as preSubmit left them.
             if ((chunkQueue.Count <= 3))
             {
-                foreach (object newRow in chunkQueue)
+                foreach (object chunk in chunkQueue)
                 {
-                    chunkString = newRow.ToString();
+                    chunkString = chunk.ToString();
                     switch (num)
                     {
                         case 1:
@@ -446,7 +446,7 @@ namespace Erp.UI.Proc.JobLoadRestore
         {
             bool returnValue = false;
             // Load the JobList parms with the jobs from the JobLoadHead Buffer
-            // Create the Jog Queue
+            // Create the Job Queue
             string jobListString = "";
             for (int i = 0; (i < this.JobLoadHeadView.dataView.Count); i++)
             {
@@ -459,7 +459,7 @@ namespace Erp.UI.Proc.JobLoadRestore
                     jobListString = (jobListString + ("~" + this.JobLoadHeadView.dataView[i]["JobNum"].ToString()));
                 }
             }
-            // Convert the long jog list string to chunk lists
+            // Convert the long job list string to chunk lists
             Queue chunkQueue = EpiChunk.StringToChunkQueue(jobListString);
             if ((chunkQueue.Count <= 3))
             {
@@ -477,7 +477,7 @@ namespace Erp.UI.Proc.JobLoadRestore
         {
             bool returnValue = false;
             bool morePages = false;
-            string jobString = "";
+            string plantListString = "";
             Erp.BO.PlantListDataSet allDS = new Erp.BO.PlantListDataSet();
             // PageSize 0 with page 0 asks for every plant in one call, so the row count is
             // complete.
@@ -494,16 +494,16 @@ namespace Erp.UI.Proc.JobLoadRestore
             {
                 for (int i = 0; (i < this.plantListView.dataView.Table.Rows.Count); i++)
                 {
-                    if ((jobString == string.Empty))
+                    if ((plantListString == string.Empty))
                     {
-                        jobString = this.plantListView.dataView[i]["Plant"].ToString();
+                        plantListString = this.plantListView.dataView[i]["Plant"].ToString();
                     }
                     else
                     {
-                        jobString = (jobString + ("~" + this.plantListView.dataView[i]["Plant"].ToString()));
+                        plantListString = (plantListString + ("~" + this.plantListView.dataView[i]["Plant"].ToString()));
                     }
                 }
-                this.ReportParmsView.dataView[0]["Plant"] = jobString;
+                this.ReportParmsView.dataView[0]["Plant"] = plantListString;
             }
             return returnValue;
         }
@@ -513,7 +513,7 @@ namespace Erp.UI.Proc.JobLoadRestore
             System.Data.DataSet resultsDs;
             bool hasRow = false;
             bool lookupForSave = false;
-            string lookupDescription = "";
+            string whereClause = "";
             try
             {
                 // With no search and nothing to look up, there is no lookup and the result is
@@ -530,7 +530,7 @@ namespace Erp.UI.Proc.JobLoadRestore
                     {
                         // Single quotes are doubled so a plant ID cannot end the quoted literal
                         // early.
-                        lookupDescription = ("Plant = \'" + (tableID.Replace("\'", "\'\'") + " \'"));
+                        whereClause = ("Plant = \'" + (tableID.Replace("\'", "\'\'") + " \'"));
                     }
                     else
                     {
@@ -538,11 +538,11 @@ namespace Erp.UI.Proc.JobLoadRestore
                         // in ('A','B')". Quotes are doubled before the "~" is replaced, so the
                         // quotes added by the replace are not doubled.
                         loadString = loadString.Replace("\'", "\'\'").Replace("~", "\',\'");
-                        lookupDescription = ("Plant in (\'" + (loadString + "\')"));
+                        whereClause = ("Plant in (\'" + (loadString + "\')"));
                         lookupForSave = true;
                     }
                 }
-                resultsDs = Ice.UI.FormFunctions.SearchFunctions.listLookup(this, "PlantAdapter", out hasRow, showSearch, lookupDescription, true);
+                resultsDs = Ice.UI.FormFunctions.SearchFunctions.listLookup(this, "PlantAdapter", out hasRow, showSearch, whereClause, true);
                 if (hasRow)
                 {
                     // A search or a saved list replaces the whole selection. A typed ID only fills
@@ -563,13 +563,13 @@ namespace Erp.UI.Proc.JobLoadRestore
                     {
                         // the user typed the table id in manually
                         this.TranBeginEdit();
-                        foreach (System.Data.DataColumn row in resultsDs.Tables[0].Columns)
+                        foreach (System.Data.DataColumn column in resultsDs.Tables[0].Columns)
                         {
                             // The primary key column is skipped so the typed plant ID on the
                             // current row is not overwritten.
-                            if ((this.dsPlantList.PlantList.Columns.Contains(row.ColumnName) && (row.ColumnName != this.dsPlantList.PlantList.PrimaryKey[0].ColumnName)))
+                            if ((this.dsPlantList.PlantList.Columns.Contains(column.ColumnName) && (column.ColumnName != this.dsPlantList.PlantList.PrimaryKey[0].ColumnName)))
                             {
-                                this.plantListView.dataView[this.plantListView.Row][row.ColumnName] = resultsDs.Tables[0].Rows[0][row.ColumnName];
+                                this.plantListView.dataView[this.plantListView.Row][column.ColumnName] = resultsDs.Tables[0].Rows[0][column.ColumnName];
                             }
                         }
                         this.TranEndEdit(this.plantListView.dataView[this.plantListView.Row]);
