@@ -137,7 +137,7 @@ namespace Erp.UI.Proc.JobLoadRestore
 				}
 				try
 				{
-               this.Load -= new System.EventHandler(this.ReJobLoadForm_Load);
+               this.Load -= new System.EventHandler(this.JobLoadHeadForm_Load);
 				}
 				catch 
 				{
@@ -327,7 +327,7 @@ namespace Erp.UI.Proc.JobLoadRestore
          this.Name = "JobLoadHeadForm";
          this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
          resources.ApplyResources(this, "$this");
-         this.Load += new System.EventHandler(this.ReJobLoadForm_Load);
+         this.Load += new System.EventHandler(this.JobLoadHeadForm_Load);
          ((System.ComponentModel.ISupportInitialize)(this.grdLoad)).EndInit();
          ((System.ComponentModel.ISupportInitialize)(this.jobLoadRestoreDataSet2)).EndInit();
          this.ResumeLayout(false);
@@ -336,7 +336,7 @@ namespace Erp.UI.Proc.JobLoadRestore
 		
       #endregion
 
-      private void ReJobLoadForm_Load(object sender, System.EventArgs e)
+      private void JobLoadHeadForm_Load(object sender, System.EventArgs e)
       {
 			dispCount();
       }
