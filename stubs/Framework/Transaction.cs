@@ -261,8 +261,8 @@ namespace Ice.Lib.Framework
 
       protected abstract bool adapterGetNewParameters();
       protected abstract void adapterRunDirect();
-      protected abstract void adapterSubmitToAgent(string agentID, long angetSchedNum, int agentTaskNum);
-      protected abstract void adapterGetParamsFromAgent(string agentID, long angetSchedNum, int agentTaskNum);
+      protected abstract void adapterSubmitToAgent(string agentID, long agentSchedNum, int agentTaskNum);
+      protected abstract void adapterGetParamsFromAgent(string agentID, long agentSchedNum, int agentTaskNum);
       protected abstract void adapterGetParamTaskDef();
       protected abstract void adapterSaveProcessTask();
       protected abstract void adapterClearDataSets();

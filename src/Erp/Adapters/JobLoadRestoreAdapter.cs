@@ -133,14 +133,14 @@ namespace Erp.Adapters
 			return returnVal;
 		}
 
-      public bool GetParamsFromAgent(string agentID, long angetSchedNum, int agentTaskNum)
+      public bool GetParamsFromAgent(string agentID, long agentSchedNum, int agentTaskNum)
       {
          Erp.Proc.JobLoadRestoreDataSet dsResult;
          bool returnVal = true;
 
 			try
 			{
-            dsResult = procBO.GetParamsFromAgent(agentID, angetSchedNum, agentTaskNum);
+            dsResult = procBO.GetParamsFromAgent(agentID, agentSchedNum, agentTaskNum);
 				// Local data is replaced only when the agent returned a param row. Otherwise the
 				// local data is kept.
 				if(dsResult.JobLoadRestoreParam.Count > 0)
@@ -190,7 +190,7 @@ namespace Erp.Adapters
          return returnVal;
       }
 
-      public bool SubmitToAgent(string agentID, long angetSchedNum, int agentTaskNum)
+      public bool SubmitToAgent(string agentID, long agentSchedNum, int agentTaskNum)
       {
 			bool returnVal = true;
 
@@ -198,7 +198,7 @@ namespace Erp.Adapters
 			{
 				// This process name must match the one SaveProcessTask passes, so both calls refer
 				// to the same UI process.
-				procBO.SubmitToAgent(procData, agentID, angetSchedNum, agentTaskNum, "Erp.UIProc.JobLoadRestore");
+				procBO.SubmitToAgent(procData, agentID, agentSchedNum, agentTaskNum, "Erp.UIProc.JobLoadRestore");
 			}
 			catch
 			{

@@ -318,18 +318,18 @@ namespace Erp.UI.Proc.JobLoadRestore
             }
         }
         
-        protected override void adapterSubmitToAgent(string agentID, long angetSchedNum, int agentTaskNum)
+        protected override void adapterSubmitToAgent(string agentID, long agentSchedNum, int agentTaskNum)
         {
             // A cancelled job dialog stops the agent submission.
             if (this.preSubmit())
             {
-                this.adapter.SubmitToAgent(agentID, angetSchedNum, agentTaskNum);
+                this.adapter.SubmitToAgent(agentID, agentSchedNum, agentTaskNum);
             }
         }
         
-        protected override void adapterGetParamsFromAgent(string agentID, long angetSchedNum, int agentTaskNum)
+        protected override void adapterGetParamsFromAgent(string agentID, long agentSchedNum, int agentTaskNum)
         {
-            this.adapter.GetParamsFromAgent(agentID, angetSchedNum, agentTaskNum);
+            this.adapter.GetParamsFromAgent(agentID, agentSchedNum, agentTaskNum);
             // Saved parameters are applied only when the agent call returned a parameter row.
             if ((this.ReportParmsView.dataView.Count > 0))
             {
