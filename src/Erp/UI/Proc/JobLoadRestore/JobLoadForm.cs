@@ -65,9 +65,9 @@ namespace Erp.UI.Proc.JobLoadRestore
             // before any setup.
             this.trans = (Transaction)iTrans;
             this.trans.ParentForm = this;
-            ((EpiTransaction)this.trans).StatusPanel = this.baseStatusBar.Panels["sbpStatus"];
+            this.trans.StatusPanel = this.baseStatusBar.Panels["sbpStatus"];
             base.SetupToolbarImages(baseToolbarsManager);
-            this.retrieverSet = new EpiRetrievalSequencer((EpiTransaction) this.trans);
+            this.retrieverSet = new EpiRetrievalSequencer(this.trans);
             this.dtSortBy = new DataTable();
             dtTokenDate = new DataTable();
 
@@ -831,7 +831,7 @@ namespace Erp.UI.Proc.JobLoadRestore
             // filter as partly selected, then the all-selected check can override that. If the
             // list is empty and not all records are selected, the text keeps whatever it showed
             // before.
-            if (((EpiDataView)this.trans.EpiDataViews["plantList"]).dataView.Count > 0)
+            if (this.trans.EpiDataViews["plantList"].dataView.Count > 0)
             {
                 this.mainPanel1.detailPanel1.txtPlantfilter.Text = EpiString.GetString("SomeSelected");
             }
@@ -875,8 +875,8 @@ namespace Erp.UI.Proc.JobLoadRestore
             // The print buttons are hidden after the report toolbar is adjusted, so these settings
             // are applied last.
             Ice.Lib.Report.EpiReportFunctions.AdjustReportToolBar(this.baseToolbarsManager);
-                ((Infragistics.Win.UltraWinToolbars.ToolsCollectionBase)this.baseToolbarsManager.Tools)["PrintTool"].SharedProps.Visible = false;
-                ((Infragistics.Win.UltraWinToolbars.ToolsCollectionBase)this.baseToolbarsManager.Tools)["PrintPreviewTool"].SharedProps.Visible = false;
+            this.baseToolbarsManager.Tools["PrintTool"].SharedProps.Visible = false;
+            this.baseToolbarsManager.Tools["PrintPreviewTool"].SharedProps.Visible = false;
         }
 
 

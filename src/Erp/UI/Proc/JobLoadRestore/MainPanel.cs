@@ -585,11 +585,9 @@ namespace Erp.UI.Proc.JobLoadRestore
         
         protected override bool adapterGetNewParameters()
         {
-            bool result = true;
             // re-init the queue/prioritize filtering parms
             this.clearFilters();
-            result = this.adapter.GetNewParameters();
-            return result;
+            return this.adapter.GetNewParameters();
         }
         
         private void LookupTable_ColumnChanging(object sender, System.Data.DataColumnChangeEventArgs ea)
