@@ -51,7 +51,7 @@ public class RuleTests
          Screen.When("Job List", dialog => dialog.Find<EpiButton>("btnOK").PerformClick());
          EditListAndGenerate(form, false);
          var param = Screen.Param(form);
-         Assert.InRange(param["JobList1"].ToString().Length, 900, 1000);
+         Assert.InRange(param["JobList1"].ToString().Length, 900, EpiChunk.ChunkSize);
          Assert.Equal(string.Join("~", Enumerable.Range(0, 200).Reverse().Select(i => "X" + i.ToString("D4"))), param["JobList1"] + "~" + param["JobList2"]);
          Assert.Equal("", param["JobList3"]);
       });
